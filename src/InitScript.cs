@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InitScript : MonoBehaviour
+{
+    public static int Gems;
+}
