@@ -9,20 +9,20 @@ public class InApp : MonoBehaviour
 
     private void Start()
     {
-        LoadUIDate();
+        LoadUIData();
         Init_GoogleMarket();
     }
 
     private void OnEnable()
     {
-        LoadUIDate();
+        LoadUIData();
         if (!SA_Singleton<UM_InAppPurchaseManager>.Instance.IsInited)
         {
             SA_Singleton<UM_InAppPurchaseManager>.Instance.Init();
         }
     }
 
-    private void LoadUIDate()
+    private void LoadUIData()
     {
         for (int i = 0; i < SA_Singleton<UM_InAppPurchaseManager>.Instance.InAppProducts.Count && i < 4; i++)
         {
