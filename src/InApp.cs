@@ -10,7 +10,7 @@ public class InApp : MonoBehaviour
     private void Start()
     {
         LoadUIData();
-        Init_GoogleMarket();
+        InitBilling();
     }
 
     private void OnEnable()
@@ -32,7 +32,7 @@ public class InApp : MonoBehaviour
         }
     }
 
-    private void Init_GoogleMarket()
+    private void InitBilling()
     {
         UM_InAppPurchaseManager.OnPurchaseFlowFinishedAction -= OnPurchaseFlowFinishedAction;
         UM_InAppPurchaseManager.OnPurchaseFlowFinishedAction += OnPurchaseFlowFinishedAction;
